@@ -52,6 +52,16 @@ public class NumberWizardsTests
         int lower = LastGuess(Press(game, DownArrow));
         Assert.True(lower < guess || guess == 1);
         Assert.InRange(LastGuess(Press(game, UpArrow)), lower, 100);
+        bool top = false;
+        for (int i = 0; i < 30; i++)
+        {
+            game = Press(Program.Load(), Return, Alpha1, Return);
+            guess = LastGuess(game);
+            top |= guess == 1;
+            Assert.Equal(1 - guess, LastGuess(Press(game, guess == 0 ? UpArrow : DownArrow)));
+            Assert.Equal("I won", Press(game, Return).text1.text);
+        }
+        Assert.True(top);
     }
 
     [Fact]

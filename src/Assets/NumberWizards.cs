@@ -45,13 +45,13 @@ public class NumberWizards : MonoBehaviour
 
     private void NextGuess()
     {
-        guess = Random.Range(min, max);
+        guess = Random.Range(min, max + 1);
         text1.text = "Higher or lower than " + guess + " ?";
     }
 
     private void SetUp()
     {
-        guess = Random.Range(min, max);
+        guess = Random.Range(min, max + 1);
         text1.text = "Pick a number between "
                 + min + " and " + max
                 + " in your head, but don't tell me!"
@@ -125,18 +125,18 @@ public class NumberWizards : MonoBehaviour
 
         else if (Input.GetKeyDown(KeyCode.UpArrow))
         {
-            min = guess;
+            min = guess + 1;
             print(min);
             NextGuess();
         }
         else if (Input.GetKeyDown(KeyCode.DownArrow))
         {
-            max = guess;
+            max = guess - 1;
             NextGuess();
         }
         else if (Input.GetKeyDown(KeyCode.Return))
         {
-            if (max == 0)
+            if (!ready && max == 0)
             {
                 text2.text = "Min: " + min + "\nMax: " + help;
             }
